@@ -11,41 +11,41 @@ namespace QuanoVio.SmartvPro.DentalImageCollection
         {
             switch (pos)
             {
-                case LvTeethPos.Bite_RightMolars:
+                case LvTeethPos.OcclusalFlap1:
                     return new List<int> { 16, 17, 18, 46, 47, 48 };
-                case LvTeethPos.Bite_RightPremolars:
+                case LvTeethPos.OcclusalFlap2:
                     return new List<int> { 14, 15, 16, 44, 45, 46 };
-                case LvTeethPos.Bite_LeftMolars:
+                case LvTeethPos.OcclusalFlap3:
                     return new List<int> { 24, 25, 26, 34, 35, 36 };
-                case LvTeethPos.Bite_LeftPremolars:
+                case LvTeethPos.OcclusalFlap4:
                     return new List<int> { 26, 27, 28, 36, 37, 38 };
-                case LvTeethPos.Bitewing_RightAnterior:
+                case LvTeethPos.WholeMouthApex1:
                     return new List<int> { 12, 13, 14 };
-                case LvTeethPos.Bitewing_Anterior:
+                case LvTeethPos.WholeMouthApex2:
                     return new List<int> { 11, 12, 21, 22 };
-                case LvTeethPos.Bitewing_LeftAnterior:
+                case LvTeethPos.WholeMouthApex3:
                     return new List<int> { 22, 23, 24 };
-                case LvTeethPos.Bitewing_RightAnteriorAdult:
+                case LvTeethPos.WholeMouthApex4:
                     return new List<int> { 42, 43, 44 };
-                case LvTeethPos.Bitewing_AnteriorAdult:
+                case LvTeethPos.WholeMouthApex5:
                     return new List<int> { 31, 32, 41, 42 };
-                case LvTeethPos.Bitewing_LeftAnteriorAdult:
+                case LvTeethPos.WholeMouthApex6:
                     return new List<int> { 32, 33, 34 };
-                case LvTeethPos.Bitewing_LeftMolars:
+                case LvTeethPos.WholeMouthApex7:
                     return new List<int> { 24, 25, 26 };
-                case LvTeethPos.Bitewing_LeftPremolars:
+                case LvTeethPos.WholeMouthApex8:
                     return new List<int> { 26, 27, 28 };
-                case LvTeethPos.Bitewing_RightMolars:
+                case LvTeethPos.WholeMouthApex9:
                     return new List<int> { 34, 35, 36 };
-                case LvTeethPos.Bitewing_RightPremolars:
+                case LvTeethPos.WholeMouthApex10:
                     return new List<int> { 36, 37, 38 };
-                case LvTeethPos.PA_RightMolars:
+                case LvTeethPos.WholeMouthApex11:
                     return new List<int> { 16, 17, 18 };
-                case LvTeethPos.PA_RightPremolars:
+                case LvTeethPos.WholeMouthApex12:
                     return new List<int> { 14, 15, 16 };
-                case LvTeethPos.PA_LeftMolars:
+                case LvTeethPos.WholeMouthApex13:
                     return new List<int> { 46, 47, 48 };
-                case LvTeethPos.PA_LeftPremolars:
+                case LvTeethPos.WholeMouthApex14:
                     return new List<int> { 44, 45, 46 };
                 default:
                     return new List<int>() { };

@@ -1,0 +1,6 @@
+namespace QuanoVio.Interface.DataType.Database
+{
+    public interface ILvSensor
+    {
+    }
+}
