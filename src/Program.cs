@@ -16,6 +16,11 @@ namespace QuanoVio.SmartvPro.DentalImageCollection
         private static void Main(string[] args)
         {
             Application.EnableVisualStyles();
+            Open(args).ShowDialog();
+        }
+
+        internal static FrmDentalFilmColletion Open(string[] args)
+        {
             long patientId = long.Parse(args[0]);
             ILvPatient patient = new DBSession().Patients.Query(p => p.Id == patientId).First();
             var form = new FrmDentalFilmColletion(patient, args.ElementAtOrDefault(1) ?? "   ", args.ElementAtOrDefault(2) ?? "   ", args.ElementAtOrDefault(3) ?? "   ");
@@ -24,7 +29,7 @@ namespace QuanoVio.SmartvPro.DentalImageCollection
                 var item = (SaveItem)sender;
                 Console.WriteLine("{0}\t{1}\t{2}", item.DataItemId, item.Index, item.Poses);
             };
-            form.ShowDialog();
+            return form;
         }
     }
 }
