@@ -48,26 +48,35 @@ namespace DevExpress.XtraEditors
 
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons)
         {
-            using (var box = new Form { Name = nameof(XtraMessageBox), Text = caption, FormBorderStyle = FormBorderStyle.FixedDialog, StartPosition = FormStartPosition.CenterParent, MinimizeBox = false, MaximizeBox = false, ShowInTaskbar = false, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, Padding = new Padding(16) })
+            Size textSize = TextRenderer.MeasureText(text, Control.DefaultFont);
+            using (var box = new Form { Name = nameof(XtraMessageBox), Text = caption, FormBorderStyle = FormBorderStyle.FixedDialog, StartPosition = FormStartPosition.CenterScreen, MinimizeBox = false, MaximizeBox = false, ShowInTaskbar = false })
             {
-                var buttonRow = new FlowLayoutPanel { Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, AutoSize = true };
-                if (buttons == MessageBoxButtons.OKCancel)
+                box.ClientSize = new Size(Math.Max(textSize.Width + 40, 260), textSize.Height + 84);
+                box.Controls.Add(new Label { Text = text, AutoSize = true, Location = new Point(20, 20) });
+                var answers = buttons == MessageBoxButtons.OKCancel ? new[] { DialogResult.OK, DialogResult.Cancel } : new[] { DialogResult.OK };
+                for (int i = 0; i < answers.Length; i++)
                 {
-                    buttonRow.Controls.Add(new Button { Text = "取消", DialogResult = DialogResult.Cancel });
+                    var button = new Button { Text = answers[i] == DialogResult.OK ? "确定" : "取消", DialogResult = answers[i], Size = new Size(80, 28) };
+                    button.Location = new Point(box.ClientSize.Width - (answers.Length - i) * 92, box.ClientSize.Height - 40);
+                    box.Controls.Add(button);
+                    if (answers[i] == DialogResult.OK)
+                    {
+                        box.AcceptButton = button;
+                    }
                 }
-                var ok = new Button { Text = "确定", DialogResult = DialogResult.OK };
-                buttonRow.Controls.Add(ok);
-                box.Controls.Add(buttonRow);
-                box.Controls.Add(new Label { Text = text, AutoSize = true, Dock = DockStyle.Top, Padding = new Padding(0, 0, 0, 16) });
-                box.AcceptButton = ok;
                 return box.ShowDialog();
             }
         }
     }
 
-    /// <summary>Shows its image as Properties.SizeMode says, framed in Properties.Appearance.BorderColor.</summary>
+    /// <summary>
+    /// Shows its image as Properties.SizeMode says, framed in Properties.Appearance.BorderColor. While a drag it
+    /// started goes on, it raises no MouseMove, as under Windows, where the drag loop takes the mouse.
+    /// </summary>
     public class PictureEdit : PictureBox
     {
+        private bool dragging;
+
         public PictureEdit()
         {
             Properties.Appearance.AppliedTo(this);
@@ -76,6 +85,27 @@ namespace DevExpress.XtraEditors
         public RepositoryItemPictureEdit Properties { get; } = new RepositoryItemPictureEdit();
 
         public object EditValue { get => Image; set => Image = value as Image; }
+
+        public new DragDropEffects DoDragDrop(object data, DragDropEffects allowedEffects)
+        {
+            dragging = true;
+            try
+            {
+                return base.DoDragDrop(data, allowedEffects);
+            }
+            finally
+            {
+                dragging = false;
+            }
+        }
+
+        protected override void OnMouseMove(MouseEventArgs e)
+        {
+            if (!dragging)
+            {
+                base.OnMouseMove(e);
+            }
+        }
 
         protected override void OnPaint(PaintEventArgs e)
         {
