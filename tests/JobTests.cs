@@ -24,8 +24,12 @@ namespace QuanoVio.SmartvPro.DentalImageCollection.Tests
 
         private static int IconColor(PictureEdit icon) => ((Bitmap)icon.Image).GetPixel(8, 8).ToArgb();
 
-        private static void Press(Control control) =>
+        /// <summary>A click: the press selects, the release ends it, so that no later mouse move starts a drag.</summary>
+        private static void Press(Control control)
+        {
             Dialog.Call(control, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 20, 20, 0));
+            Dialog.Call(control, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 20, 20, 0));
+        }
 
         private static void Drop(Control control) =>
             Dialog.Call(control, "OnDragDrop", new DragEventArgs(null, 0, 20, 20, DragDropEffects.Move, DragDropEffects.Move));
