@@ -119,6 +119,7 @@ namespace QuanoVio.SmartvPro.DentalImageCollection.Tests
                 DicomFile dcm = DicomFile.Read(film.DcmPath);
                 Assert.Equal("张三", dcm.GetText(DicomFile.PatientName));
                 Assert.Equal("P20260001", dcm.GetText(DicomFile.PatientId));
+                Assert.Equal(("李医生", "王技师", "SVP-WS-01"), (dcm.GetText(0x00080090), dcm.GetText(0x00081070), dcm.GetText(0x00181000)));
                 Assert.Equal("16,17,18,46,47,48", dcm.GetText(DicomFile.ToothPosition));
                 Assert.Equal(Dialog.Height, dcm.GetUShort(DicomFile.Columns));
                 Assert.Equal(Dialog.Width, dcm.GetUShort(DicomFile.Rows));
