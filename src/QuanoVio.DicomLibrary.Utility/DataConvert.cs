@@ -41,7 +41,9 @@ namespace QuanoVio.DicomLibrary.Utility
             file.SetUShort(0x00280101, 16);
             file.SetUShort(0x00280102, 15);
             file.SetUShort(0x00280103, 0);
-            Fill(file, datas, info.ToothPosition, header.nx, header.ny);
+            var bytes = new byte[datas.Length * 2];
+            Buffer.BlockCopy(datas, 0, bytes, 0, bytes.Length);
+            Fill(file, bytes, info.ToothPosition, header.nx, header.ny);
             try
             {
                 Directory.CreateDirectory(info.SlicePath);
@@ -63,20 +65,18 @@ namespace QuanoVio.DicomLibrary.Utility
             }
             var bytes = new byte[width * height * 2];
             Marshal.Copy(pixels, bytes, 0, bytes.Length);
-            var datas = new ushort[width * height];
-            Buffer.BlockCopy(bytes, 0, datas, 0, bytes.Length);
             DicomFile file = DicomFile.Read(dcmPath);
-            Fill(file, datas, toothPos, width, height);
+            Fill(file, bytes, toothPos, width, height);
             file.Write(dcmPath);
             return true;
         }
 
-        private static void Fill(DicomFile file, ushort[] pixels, string toothPosition, int width, int height)
+        private static void Fill(DicomFile file, byte[] pixels, string toothPosition, int width, int height)
         {
             file.SetText(DicomFile.ToothPosition, "LT", toothPosition);
             file.SetUShort(DicomFile.Rows, height);
             file.SetUShort(DicomFile.Columns, width);
-            file.SetPixels(pixels);
+            file.Elements[DicomFile.PixelData] = ("OW", pixels);
         }
     }
 }

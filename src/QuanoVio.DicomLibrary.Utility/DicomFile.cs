@@ -57,13 +57,6 @@ namespace QuanoVio.DicomLibrary.Utility
             return pixels;
         }
 
-        public void SetPixels(ushort[] pixels)
-        {
-            var bytes = new byte[pixels.Length * 2];
-            Buffer.BlockCopy(pixels, 0, bytes, 0, bytes.Length);
-            Elements[PixelData] = ("OW", bytes);
-        }
-
         public static DicomFile Read(string path)
         {
             var file = new DicomFile();
@@ -94,9 +87,10 @@ namespace QuanoVio.DicomLibrary.Utility
         {
             var meta = new MemoryStream();
             var data = new MemoryStream();
+            BinaryWriter metaWriter = new BinaryWriter(meta), dataWriter = new BinaryWriter(data);
             foreach (var element in Elements.Where(e => e.Key != 0x00020000))
             {
-                WriteElement(new BinaryWriter(element.Key >> 16 == 2 ? meta : data), element.Key, element.Value.VR, element.Value.Value);
+                WriteElement(element.Key >> 16 == 2 ? metaWriter : dataWriter, element.Key, element.Value.VR, element.Value.Value);
             }
             using (var writer = new BinaryWriter(File.Create(path)))
             {
