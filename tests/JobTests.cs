@@ -196,8 +196,8 @@ namespace QuanoVio.SmartvPro.DentalImageCollection.Tests
                 dialog.WaitCountdown();
                 b = dialog.Capture((x, y) => 0.6);
 
-                Press(pe2);
-                Drop(pe1);
+                Press(pe1);
+                Drop(pe2);
                 Assert.Equal("是否交换图像位置？", dialog.Messages.Single());
                 Assert.Equal((1, 2), (b.Index, a.Index));
                 Assert.Equal(BitewingSlot1, b.Pos);
@@ -221,6 +221,26 @@ namespace QuanoVio.SmartvPro.DentalImageCollection.Tests
             Assert.Equal(1, Row(b.DataItemId).SequenceIndex);
             Assert.Equal(2, Row(c.DataItemId).SequenceIndex);
             Assert.Equal(0L, Row(a.DataItemId).SequenceID);
+        }
+
+        [Fact]
+        public void AFullMouthFilmTakenIntoASwappedSlotPushesOutTheFilmShownThere()
+        {
+            using (var dialog = new Dialog())
+            {
+                dialog.Field<ComboBoxEdit>("cbePhotoMode").SelectedIndex = 2;
+                var slots = dialog.Field<WholeMouthApexControl>("wholeMouthApexControl");
+                DentitionImage a = dialog.Capture((x, y) => 0.3);
+                dialog.WaitCountdown();
+                DentitionImage b = dialog.Capture((x, y) => 0.6);
+
+                Press(Dialog.Private<PictureEdit>(slots, "pe1"));
+                Drop(Dialog.Private<PictureEdit>(slots, "pe2"));
+                Press(Dialog.Private<PictureEdit>(slots, "pe2"));
+                DentitionImage c = dialog.Capture((x, y) => 0.9);
+                Assert.Equal((0, 1, 2), (a.Index, b.Index, c.Index));
+                Assert.True(a.IsInGrid);
+            }
         }
 
         [Fact]

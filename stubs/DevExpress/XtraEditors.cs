@@ -70,12 +70,12 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>
-    /// Shows its image as Properties.SizeMode says, framed in Properties.Appearance.BorderColor. While a drag it
-    /// started goes on, it raises no MouseMove, as under Windows, where the drag loop takes the mouse.
+    /// Shows its image as Properties.SizeMode says, framed in Properties.Appearance.BorderColor. While a drag that
+    /// any PictureEdit started goes on, none raises MouseMove, as under Windows, where the drag loop takes the mouse.
     /// </summary>
     public class PictureEdit : PictureBox
     {
-        private bool dragging;
+        private static bool dragging;
 
         public PictureEdit()
         {
@@ -201,7 +201,8 @@ namespace DevExpress.XtraEditors
 
     /// <summary>
     /// A drop-down list. As in DevExpress, the selected index is the place of EditValue in Properties.Items,
-    /// so any text can stand in the box; setting it from code raises TextChanged and SelectedIndexChanged.
+    /// so any text can stand in the box; setting it, from a pick or from code, redraws the box and raises TextChanged
+    /// and SelectedIndexChanged.
     /// </summary>
     public class ComboBoxEdit : Control
     {
@@ -227,6 +228,7 @@ namespace DevExpress.XtraEditors
                 int oldIndex = SelectedIndex;
                 editValue = value;
                 base.Text = value?.ToString() ?? string.Empty;
+                Invalidate();
                 if (SelectedIndex != oldIndex)
                 {
                     SelectedIndexChanged?.Invoke(this, EventArgs.Empty);

@@ -259,7 +259,7 @@ namespace QuanoVio.SmartvPro.DentalImageCollection.ImageCollectionControls
                     ObjectAssignment(DentitionData.DentitionImages[dropIndex], tempImage);
                     DentitionData.DentitionImages[dropIndex].Index = int.Parse(edit.Name.Replace("pe", ""));
                     edit.Image = ImageHelper.ReadImageFile(tempImage.Path);
-                    edit.Tag = tempImage;
+                    edit.Tag = DentitionData.DentitionImages[dropIndex];
 
                     DentitionData.DentitionImages[oldImageIndex].Index = int.Parse(currentEdit.Name.Replace("pe", ""));
                     currentEdit.Image = ImageHelper.ReadImageFile(DentitionData.DentitionImages[oldImageIndex].Path);

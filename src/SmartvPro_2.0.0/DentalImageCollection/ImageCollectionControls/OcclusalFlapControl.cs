@@ -238,7 +238,7 @@ namespace QuanoVio.SmartvPro.DentalImageCollection.ImageCollectionControls
                     ObjectAssignment(DentitionData.DentitionImages[index], beforeImage);
                     DentitionData.DentitionImages[index].Index = int.Parse(edit.Name.Replace("pe", ""));
                     edit.Image = ImageHelper.ReadImageFile(beforeImage.Path);
-                    edit.Tag = beforeImage;
+                    edit.Tag = DentitionData.DentitionImages[index];
 
                     DentitionData.DentitionImages[currentDataIndex].Index = int.Parse(currentEdit.Name.Replace("pe", ""));
                     currentEdit.Image = ImageHelper.ReadImageFile(DentitionData.DentitionImages[currentDataIndex].Path);
