@@ -212,24 +212,32 @@ namespace QuanoVio.SmartvPro.DentalImageCollection.Tests
                 Drop(list);
                 Assert.Equal((true, 0), (b.IsInGrid, b.Index));
                 Assert.Null(pe1.Image);
+                Assert.Equal(0, Row(b.DataItemId).SequenceIndex);
 
                 Drop(pe1);
                 Assert.Equal((false, 1), (b.IsInGrid, b.Index));
                 Assert.Equal(BitewingSlot1, b.Pos);
                 Assert.Single(dialog.Messages);
+
+                Press(list);
+                Drop(pe2);
+                Assert.Equal((false, 2, true, 0), (a.IsInGrid, a.Index, c.IsInGrid, c.Index));
+                Press(Dialog.Private<PictureEdit>(slots, "pe3"));
+                Drop(list);
             }
             Assert.Equal(1, Row(b.DataItemId).SequenceIndex);
-            Assert.Equal(2, Row(c.DataItemId).SequenceIndex);
-            Assert.Equal(0L, Row(a.DataItemId).SequenceID);
+            Assert.Equal(2, Row(a.DataItemId).SequenceIndex);
+            Assert.Equal((0L, 0), (Row(c.DataItemId).SequenceID, Row(c.DataItemId).SequenceIndex));
         }
 
         [Fact]
-        public void AFullMouthFilmTakenIntoASwappedSlotPushesOutTheFilmShownThere()
+        public void FullMouthFilmsSwapAndMoveToTheListLeavingOneFilmASlot()
         {
             using (var dialog = new Dialog())
             {
                 dialog.Field<ComboBoxEdit>("cbePhotoMode").SelectedIndex = 2;
                 var slots = dialog.Field<WholeMouthApexControl>("wholeMouthApexControl");
+                var list = Dialog.Private<GridControl>(slots, "gridImage");
                 DentitionImage a = dialog.Capture((x, y) => 0.3);
                 dialog.WaitCountdown();
                 DentitionImage b = dialog.Capture((x, y) => 0.6);
@@ -240,6 +248,15 @@ namespace QuanoVio.SmartvPro.DentalImageCollection.Tests
                 DentitionImage c = dialog.Capture((x, y) => 0.9);
                 Assert.Equal((0, 1, 2), (a.Index, b.Index, c.Index));
                 Assert.True(a.IsInGrid);
+
+                Press(list);
+                Drop(Dialog.Private<PictureEdit>(slots, "pe1"));
+                Assert.Equal((false, 1, true, 0), (a.IsInGrid, a.Index, b.IsInGrid, b.Index));
+                Press(Dialog.Private<PictureEdit>(slots, "pe2"));
+                Drop(list);
+                Assert.Equal(0, Row(c.DataItemId).SequenceIndex);
+                Press(Dialog.Private<PictureEdit>(slots, "pe3"));
+                Drop(list);
             }
         }
 

@@ -16,13 +16,16 @@ namespace QuanoVio.SmartvPro.DentalImageCollection
             {
                 return null;
             }
-            FileStream fs = File.OpenRead(path);
-            var bytes = new byte[fs.Length];
-            fs.Read(bytes, 0, (int) fs.Length);
-            //ms is must be enable all the way while image was used
-            var image = Image.FromStream(new MemoryStream(bytes));
-            fs.Close();
-            return new Bitmap(image);
+            using (FileStream fs = File.OpenRead(path))
+            {
+                var bytes = new byte[fs.Length];
+                fs.Read(bytes, 0, (int) fs.Length);
+                //ms is must be enable all the way while image was used
+                using (var image = Image.FromStream(new MemoryStream(bytes)))
+                {
+                    return new Bitmap(image);
+                }
+            }
         }
     }
 }

@@ -264,6 +264,8 @@ namespace QuanoVio.SmartvPro.DentalImageCollection
 							if (string.IsNullOrEmpty(text2) || string.IsNullOrEmpty(text3) || string.IsNullOrEmpty(text4))
 							{
 								XtraMessageBox.Show(I18N.I18N._("缺少校准文件！"));
+								Marshal.FreeHGlobal(DentitionData.DentitionImages[0].SrcImage);
+								DentitionData.DentitionImages[0].SrcImage = IntPtr.Zero;
 								return;
 							}
 							else
@@ -552,9 +554,9 @@ namespace QuanoVio.SmartvPro.DentalImageCollection
 			if (sender is List<string> list2)
 			{
 				int num = DentitionData.DentitionImages.FindIndex((DentitionImage i) => i.Id == list2[0]);
-				int num2 = DentitionData.DentitionImages.FindIndex((DentitionImage i) => i.Id == list2[1]);
 				if (list2.Count() == 2)
 				{
+					int num2 = DentitionData.DentitionImages.FindIndex((DentitionImage i) => i.Id == list2[1]);
 					DentitionData.DentitionImages[num].Pos = TeethPosition.GetPosList(DentitionData.DentitionImages[num].Index + num3);
 					SetRefItemsIndex(DentitionData.DentitionImages[num].DataItemId, DentitionData.DentitionImages[num].Index);
 					DentitionData.DentitionImages[num2].Pos = TeethPosition.GetPosList(DentitionData.DentitionImages[num2].Index + num3);
@@ -859,9 +861,13 @@ namespace QuanoVio.SmartvPro.DentalImageCollection
 				Bitmap bitmap = new Bitmap(width, height);
 				graphics = Graphics.FromImage(bitmap);
 				graphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
-				graphics.DrawImage(new Bitmap(image), new Rectangle(0, 0, width, height), new Rectangle(0, 0, image.Width, image.Height), GraphicsUnit.Pixel);
+				using (Bitmap copy = new Bitmap(image))
+				{
+					graphics.DrawImage(copy, new Rectangle(0, 0, width, height), new Rectangle(0, 0, image.Width, image.Height), GraphicsUnit.Pixel);
+				}
 				graphics.Dispose();
 				bitmap.Save(path);
+				bitmap.Dispose();
 				peImageEdit.Image = image;
 				DentitionData.DentitionImages[GetIndex()].Thumbnail = ImageHelper.ReadImageFile(path);
 				currentControl.RefreshImage();
@@ -970,7 +976,7 @@ namespace QuanoVio.SmartvPro.DentalImageCollection
 			Bitmap bitmap = ScreenShotUtility.CaptureSequenceImage(sequence);
 			string text = Path.Combine(Path.GetDirectoryName(directoryPath), DateTime.Now.ToString("yyMMddhhmmssfff") + ".jpg");
 			sequence.ThumbnailPath = text;
-			SaveImage(text, bitmap);
+			bitmap.Save(text);
 		}
 	}
 }

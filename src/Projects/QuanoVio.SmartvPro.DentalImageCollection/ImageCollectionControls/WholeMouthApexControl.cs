@@ -223,6 +223,7 @@ namespace QuanoVio.SmartvPro.DentalImageCollection.ImageCollectionControls
                 if (oldImage != null)
                 {
                     DentitionData.DentitionImages[oldIndex].IsInGrid = true;
+                    DentitionData.DentitionImages[oldIndex].Index = 0;
                     SetItemInfo(DentitionData.DentitionImages[oldIndex].DataItemId, 0, 0);
                     DragIndexChangedHandler?.Invoke(new List<string> { DentitionData.DentitionImages[newIndex].Id, DentitionData.DentitionImages[oldIndex].Id, string.Empty }, null);
                 }
@@ -403,7 +404,7 @@ namespace QuanoVio.SmartvPro.DentalImageCollection.ImageCollectionControls
         /// <param name="e"></param>
         private void GridControl_DragDrop(object sender, DragEventArgs e)
         {
-            if (currentEdit != null)
+            if (currentEdit != null && currentEdit.Tag != null)
             {
 
                 var oldImage = currentEdit.Tag as DentitionImage;
@@ -412,6 +413,7 @@ namespace QuanoVio.SmartvPro.DentalImageCollection.ImageCollectionControls
                 var index = DentitionData.DentitionImages.FindIndex(i => i.Id == oldImage.Id);
                 DentitionData.DentitionImages[index].IsInGrid = true;
                 DentitionData.DentitionImages[index].Index = 0;
+                SetItemInfo(DentitionData.DentitionImages[index].DataItemId, 0, 0);
 
                 this.gridImage.DataSource = null;
                 this.gridImage.DataSource = GetBindingList(true);
@@ -462,7 +464,7 @@ namespace QuanoVio.SmartvPro.DentalImageCollection.ImageCollectionControls
             {
                 Size dragSize = SystemInformation.DragSize;
                 Rectangle rectangle = new Rectangle(new Point(downHitInfo.HitPoint.X - dragSize.Width / 2,
-                        downHitInfo.HitPoint.Y - dragSize.Height / 2), new Size(1,1));
+                        downHitInfo.HitPoint.Y - dragSize.Height / 2), dragSize);
 
                 if (!rectangle.Contains(new Point(e.X, e.Y)))
                 {

@@ -200,6 +200,7 @@ namespace QuanoVio.SmartvPro.DentalImageCollection.ImageCollectionControls
                 if (oldImage != null)
                 {
                     DentitionData.DentitionImages[oldIndex].IsInGrid = true;
+                    DentitionData.DentitionImages[oldIndex].Index = 0;
                     SetItemInfo(DentitionData.DentitionImages[oldIndex].DataItemId, 0, 0);
                     DragIndexChangedHandler?.Invoke(new List<string>() { DentitionData.DentitionImages[newIndex].Id, DentitionData.DentitionImages[oldIndex].Id, string.Empty }, null);
                 }
@@ -357,7 +358,7 @@ namespace QuanoVio.SmartvPro.DentalImageCollection.ImageCollectionControls
 
         private void GridControl_DragDrop(object sender, DragEventArgs e)
         {
-            if (currentEdit != null)
+            if (currentEdit != null && currentEdit.Tag != null)
             {
                 var oldImage = currentEdit.Tag as DentitionImage;
 
@@ -367,6 +368,7 @@ namespace QuanoVio.SmartvPro.DentalImageCollection.ImageCollectionControls
                 int oldIndex = DentitionData.DentitionImages.FindIndex(i => i.Id == oldImage.Id);
                 DentitionData.DentitionImages[oldIndex].IsInGrid = true;
                 DentitionData.DentitionImages[oldIndex].Index = 0;
+                SetItemInfo(DentitionData.DentitionImages[oldIndex].DataItemId, 0, 0);
                 gridImage.DataSource = null;
                 gridImage.DataSource = GetBindingList(true);
 
@@ -408,7 +410,7 @@ namespace QuanoVio.SmartvPro.DentalImageCollection.ImageCollectionControls
             {
                 Size dragSize = SystemInformation.DragSize;
                 Rectangle dragRect = new Rectangle(new Point(downHitInfo.HitPoint.X - dragSize.Width / 2,
-                    downHitInfo.HitPoint.Y - dragSize.Height / 2), new Size(1, 1));
+                    downHitInfo.HitPoint.Y - dragSize.Height / 2), dragSize);
                 if (!dragRect.Contains(new Point(e.X, e.Y)))
                 {
                     object dragData = view.GetRow(downHitInfo.RowHandle);

@@ -39,7 +39,11 @@ namespace QuanoVio.SmartvPro.DentalImageCollection.ImageCollectionControls
         public override void RefreshImage()
         {
             var rows = tileViewImage.GetSelectedRows();
-            var dentitionImage = tileViewImage.GetRow(rows[0]) as DentitionImage;
+            var dentitionImage = rows.Length > 0 ? tileViewImage.GetRow(rows[0]) as DentitionImage : null;
+            if (dentitionImage == null)
+            {
+                return;
+            }
             dentitionImage.Thumbnail = null;
             dentitionImage.Thumbnail = ImageHelper.ReadImageFile(dentitionImage.Path);
             tileViewImage.RefreshRow(rows[0]);
