@@ -335,6 +335,9 @@ namespace QuanoVio.SmartvPro.DentalImageCollection.Tests
                 Assert.True(Dialog.Pump(() => dialog.Messages.Any()));
                 Assert.Equal("请先选择图像框再导入", dialog.Messages.Single());
                 Assert.Equal(2, Dialog.Films.Count);
+
+                Press(Dialog.Private<PictureEdit>(slots, "pe2"));
+                dialog.Capture((x, y) => 0.5);
             }
         }
 

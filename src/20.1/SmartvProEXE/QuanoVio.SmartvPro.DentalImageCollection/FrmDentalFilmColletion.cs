@@ -214,6 +214,7 @@ namespace QuanoVio.SmartvPro.DentalImageCollection
 				if (!currentControl.CanImport())
 				{
 					XtraMessageBox.Show(I18N.I18N._("请先选择图像框再导入"));
+					StartScan();
 				}
 				else
 				{
