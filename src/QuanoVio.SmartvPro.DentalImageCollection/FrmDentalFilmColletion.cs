@@ -130,7 +130,7 @@ namespace QuanoVio.SmartvPro.DentalImageCollection
 			{
 				if (currentSensorName == LvSensorType.LvHDRSensor.ToString())
 				{
-					if (!USBDevicesHelper.IsSensorConnected("HDR5xx/6xx Digital Intraoral Imaging Sensor"))
+					if (!USBDevicesHelper.IsSensorConnected(USBDevicesHelper.HandySensorName))
 					{
 						sensorBasesDict[currentSensorName].AbortScan();
 						sensorIdDict.Remove(currentSensorName);
@@ -138,7 +138,7 @@ namespace QuanoVio.SmartvPro.DentalImageCollection
 						currentSensorName = null;
 					}
 				}
-				else if (currentSensorName == LvSensorType.LvIntraoralX.ToString() && !USBDevicesHelper.IsSensorConnected("Intra-oral X-ray image sensor"))
+				else if (currentSensorName == LvSensorType.LvIntraoralX.ToString() && !USBDevicesHelper.IsSensorConnected(USBDevicesHelper.HamamatsuSensorName))
 				{
 					sensorIdDict.Remove(currentSensorName);
 					cbeDriverList.Properties.Items.Remove(cbeDriverList.SelectedItem);
@@ -168,13 +168,13 @@ namespace QuanoVio.SmartvPro.DentalImageCollection
 			}
 			else
 			{
-				foreach (string item2 in sensorBasesDict.Keys)
+				foreach (string item in sensorBasesDict.Keys)
 				{
-					string sensorInfo2 = sensorBasesDict[item2].GetSensorInfo();
-					if (!string.IsNullOrEmpty(sensorInfo2))
+					string sensorInfo = sensorBasesDict[item].GetSensorInfo();
+					if (!string.IsNullOrEmpty(sensorInfo))
 					{
-						cbeDriverList.Properties.Items.Add(item2);
-						sensorIdDict.Add(item2, sensorInfo2);
+						cbeDriverList.Properties.Items.Add(item);
+						sensorIdDict.Add(item, sensorInfo);
 					}
 				}
 			}
@@ -241,15 +241,15 @@ namespace QuanoVio.SmartvPro.DentalImageCollection
 					DentitionData.DentitionImages[0].SrcWidth = lvDbSensor.Width;
 					DentitionData.DentitionImages[0].SrcHeight = lvDbSensor.Height;
 					DentitionData.DentitionImages[0].SrcImage = Marshal.AllocHGlobal(DentitionData.DentitionImages[0].SrcWidth * DentitionData.DentitionImages[0].SrcHeight * 2);
-					ushort* ptr = (ushort*)((IntPtr)DentitionData.DentitionImages[0].SrcImage).ToPointer();
+					ushort* ptr = (ushort*)DentitionData.DentitionImages[0].SrcImage.ToPointer();
 					for (int i = 0; i < datas.Length; i++)
 					{
 						ptr[i] = datas[i];
 					}
 					if (currentSensorName == LvSensorType.LvHDRSensor.ToString())
 					{
-						string text = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Calibration File");
-						if (!Directory.Exists(text))
+						string calibrationDir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Calibration File");
+						if (!Directory.Exists(calibrationDir))
 						{
 							XtraMessageBox.Show(I18N.I18N._("未找到校准文件！"));
 							Marshal.FreeHGlobal(DentitionData.DentitionImages[0].SrcImage);
@@ -258,11 +258,11 @@ namespace QuanoVio.SmartvPro.DentalImageCollection
 						}
 						else
 						{
-							string[] files = Directory.GetFiles(text);
-							string text2 = files.FirstOrDefault((string x) => x.Contains("Offset"));
-							string text3 = files.FirstOrDefault((string x) => x.Contains("Gain"));
-							string text4 = files.FirstOrDefault((string x) => x.Contains("Pixel"));
-							if (string.IsNullOrEmpty(text2) || string.IsNullOrEmpty(text3) || string.IsNullOrEmpty(text4))
+							string[] files = Directory.GetFiles(calibrationDir);
+							string offsetFile = files.FirstOrDefault((string x) => x.Contains("Offset"));
+							string gainFile = files.FirstOrDefault((string x) => x.Contains("Gain"));
+							string pixelMapFile = files.FirstOrDefault((string x) => x.Contains("Pixel"));
+							if (string.IsNullOrEmpty(offsetFile) || string.IsNullOrEmpty(gainFile) || string.IsNullOrEmpty(pixelMapFile))
 							{
 								XtraMessageBox.Show(I18N.I18N._("缺少校准文件！"));
 								Marshal.FreeHGlobal(DentitionData.DentitionImages[0].SrcImage);
@@ -271,9 +271,9 @@ namespace QuanoVio.SmartvPro.DentalImageCollection
 							}
 							else
 							{
-								dentalFilmProcessor.LvSetOffsetFileName(text2);
-								dentalFilmProcessor.LvSetGainFileName(text3);
-								dentalFilmProcessor.LvSetPixelMapFileName(text4);
+								dentalFilmProcessor.LvSetOffsetFileName(offsetFile);
+								dentalFilmProcessor.LvSetGainFileName(gainFile);
+								dentalFilmProcessor.LvSetPixelMapFileName(pixelMapFile);
 								dentalFilmProcessor.LvProcessDentalFilm(DentitionData.DentitionImages[0].SrcImage, lvDbSensor.Width, lvDbSensor.Height, 1);
 							}
 						}
@@ -300,10 +300,10 @@ namespace QuanoVio.SmartvPro.DentalImageCollection
 						ImageTransform.Flip(DentitionData.DentitionImages[0].SrcImage, DentitionData.DentitionImages[0].SrcWidth, DentitionData.DentitionImages[0].SrcHeight, RotateFlipType.Rotate180FlipX);
 						break;
 					}
-					ushort* ptr2 = (ushort*)((IntPtr)DentitionData.DentitionImages[0].SrcImage).ToPointer();
-					for (int i2 = 0; i2 < datas.Length; i2++)
+					ushort* resultPtr = (ushort*)DentitionData.DentitionImages[0].SrcImage.ToPointer();
+					for (int i = 0; i < datas.Length; i++)
 					{
-						datas[i2] = ptr2[i2];
+						datas[i] = resultPtr[i];
 					}
 					if (!SaveToLVDicom(IntToStr(permanentDentitionControl1.GetCheckPoses()), datas, out var dataItem, swapXY))
 					{
@@ -318,11 +318,11 @@ namespace QuanoVio.SmartvPro.DentalImageCollection
 						}
 						GenDcmThumbnail.Process(dcmFiles[0]);
 						directoryPath = dataItem.LocalPath;
-						string text5 = Path.Combine(dataItem.LocalPath, "thumbnail.jpg");
-						if (File.Exists(text5))
+						string thumbnailPath = Path.Combine(dataItem.LocalPath, "thumbnail.jpg");
+						if (File.Exists(thumbnailPath))
 						{
-							DentitionData.DentitionImages[0].Path = text5;
-							DentitionData.DentitionImages[0].Thumbnail = ImageHelper.ReadImageFile(text5);
+							DentitionData.DentitionImages[0].Path = thumbnailPath;
+							DentitionData.DentitionImages[0].Thumbnail = ImageHelper.ReadImageFile(thumbnailPath);
 							DentitionData.DentitionImages[0].DcmPath = dcmFiles[0];
 							switch (cbePhotoMode.SelectedIndex)
 							{
@@ -351,7 +351,7 @@ namespace QuanoVio.SmartvPro.DentalImageCollection
 							}
 							string studyUID = dataItem.StudyUID;
 							ILvPatient lvPatient = dbSession.Patients.Query(p => p.Id == currentPatient.Id).First();
-							dataItem.RefPatient = ((lvPatient as LvDbPatient) ?? null);
+							dataItem.RefPatient = lvPatient as LvDbPatient;
 							dbSession.DataItems.Add(dataItem);
 							dbSession.SaveChanges();
 							DentitionData.DentitionImages[0].DataItemId = (dbSession.DataItems.Query(i => i.StudyUID == studyUID).FirstOrDefault() as LvDbDataItem).Id;
@@ -397,7 +397,7 @@ namespace QuanoVio.SmartvPro.DentalImageCollection
 			lvImageHeader.nz = 1;
 			if (currentSensorName == LvSensorType.LvHDRSensor.ToString())
 			{
-				lvImageHeader.dx = (lvImageHeader.dy = 0.01875f);
+				lvImageHeader.dx = lvImageHeader.dy = 0.01875f;
 				lvImageHeader.HistMax = 4096f;
 				lvImageHeader.HistMin = 0f;
 			}
@@ -415,7 +415,7 @@ namespace QuanoVio.SmartvPro.DentalImageCollection
 			LvDbDataItem lvDbDataItem = new LvDbDataItem();
 			Guid guid = Guid.NewGuid();
 			lvDbDataItem.Uid = guid.ToString();
-			lvDbDataItem.RefPatient = ((currentPatient as LvDbPatient) ?? null);
+			lvDbDataItem.RefPatient = currentPatient as LvDbPatient;
 			lvDbDataItem.Doctor = labelDoctor.Text.Replace(" ", "");
 			lvDbDataItem.Operator = labelTechnician.Text.Replace(" ", "");
 			lvDbDataItem.StudyUID = imageInfo.StudyUID;
@@ -426,7 +426,7 @@ namespace QuanoVio.SmartvPro.DentalImageCollection
 			lvDbDataItem.DataStorageType = LvDataStorageType.Local;
 			lvDbDataItem.AccessionNO = imageInfo.AccessionNO;
 			lvDbDataItem.LocalPath = imageInfo.SlicePath;
-			lvDbDataItem.CreateTimeLong = (lvDbDataItem.UpdateTimeLong = DateTime.Now.Ticks);
+			lvDbDataItem.CreateTimeLong = lvDbDataItem.UpdateTimeLong = DateTime.Now.Ticks;
 			lvDbDataItem.DataItemStatus = ItemStatus.Normal;
 			return lvDbDataItem;
 		}
@@ -504,10 +504,10 @@ namespace QuanoVio.SmartvPro.DentalImageCollection
 			{
 			case 0:
 			{
-				int num = (int)sender;
-				list = DentitionData.DentitionImages[num].Pos;
+				int imageIndex = (int)sender;
+				list = DentitionData.DentitionImages[imageIndex].Pos;
 				permanentDentitionControl1.SetCheckEdits(list);
-				index = num;
+				index = imageIndex;
 				currentImage = DentitionData.DentitionImages[index];
 				peImageEdit.Image = ImageHelper.ReadImageFile(currentImage.Path);
 				break;
@@ -551,33 +551,33 @@ namespace QuanoVio.SmartvPro.DentalImageCollection
 
 		private void DragIndexChanged(object sender, EventArgs e)
 		{
-			int num3 = (cbePhotoMode.SelectedIndex == 1) ? (-1) : 3;
-			if (sender is List<string> list2)
+			int posOffset = (cbePhotoMode.SelectedIndex == 1) ? (-1) : 3;
+			if (sender is List<string> ids)
 			{
-				int num = DentitionData.DentitionImages.FindIndex((DentitionImage i) => i.Id == list2[0]);
-				if (list2.Count() == 2)
+				int firstIndex = DentitionData.DentitionImages.FindIndex((DentitionImage i) => i.Id == ids[0]);
+				if (ids.Count() == 2)
 				{
-					int num2 = DentitionData.DentitionImages.FindIndex((DentitionImage i) => i.Id == list2[1]);
-					DentitionData.DentitionImages[num].Pos = TeethPosition.GetPosList(DentitionData.DentitionImages[num].Index + num3);
-					SetRefItemsIndex(DentitionData.DentitionImages[num].DataItemId, DentitionData.DentitionImages[num].Index);
-					DentitionData.DentitionImages[num2].Pos = TeethPosition.GetPosList(DentitionData.DentitionImages[num2].Index + num3);
-					SetRefItemsIndex(DentitionData.DentitionImages[num2].DataItemId, DentitionData.DentitionImages[num2].Index);
-					permanentDentitionControl1.SetCheckEdits(DentitionData.DentitionImages[num].Pos);
+					int secondIndex = DentitionData.DentitionImages.FindIndex((DentitionImage i) => i.Id == ids[1]);
+					DentitionData.DentitionImages[firstIndex].Pos = TeethPosition.GetPosList(DentitionData.DentitionImages[firstIndex].Index + posOffset);
+					SetRefItemsIndex(DentitionData.DentitionImages[firstIndex].DataItemId, DentitionData.DentitionImages[firstIndex].Index);
+					DentitionData.DentitionImages[secondIndex].Pos = TeethPosition.GetPosList(DentitionData.DentitionImages[secondIndex].Index + posOffset);
+					SetRefItemsIndex(DentitionData.DentitionImages[secondIndex].DataItemId, DentitionData.DentitionImages[secondIndex].Index);
+					permanentDentitionControl1.SetCheckEdits(DentitionData.DentitionImages[firstIndex].Pos);
 				}
 				else
 				{
-					DentitionData.DentitionImages[num].Pos = TeethPosition.GetPosList(DentitionData.DentitionImages[num].Index + num3);
-					SetRefItemsIndex(DentitionData.DentitionImages[num].DataItemId, DentitionData.DentitionImages[num].Index);
-					permanentDentitionControl1.SetCheckEdits(DentitionData.DentitionImages[num].Pos);
+					DentitionData.DentitionImages[firstIndex].Pos = TeethPosition.GetPosList(DentitionData.DentitionImages[firstIndex].Index + posOffset);
+					SetRefItemsIndex(DentitionData.DentitionImages[firstIndex].DataItemId, DentitionData.DentitionImages[firstIndex].Index);
+					permanentDentitionControl1.SetCheckEdits(DentitionData.DentitionImages[firstIndex].Pos);
 				}
 			}
 			else
 			{
 				DentitionImage image = sender as DentitionImage;
-				int num4 = DentitionData.DentitionImages.FindIndex((DentitionImage i) => i.Id == image.Id);
-				DentitionData.DentitionImages[num4].Pos = TeethPosition.GetPosList(image.Index + num3);
-				SetRefItemsIndex(DentitionData.DentitionImages[num4].DataItemId, DentitionData.DentitionImages[num4].Index);
-				permanentDentitionControl1.SetCheckEdits(DentitionData.DentitionImages[num4].Pos);
+				int imageIndex = DentitionData.DentitionImages.FindIndex((DentitionImage i) => i.Id == image.Id);
+				DentitionData.DentitionImages[imageIndex].Pos = TeethPosition.GetPosList(image.Index + posOffset);
+				SetRefItemsIndex(DentitionData.DentitionImages[imageIndex].DataItemId, DentitionData.DentitionImages[imageIndex].Index);
+				permanentDentitionControl1.SetCheckEdits(DentitionData.DentitionImages[imageIndex].Pos);
 			}
 		}
 
@@ -588,8 +588,7 @@ namespace QuanoVio.SmartvPro.DentalImageCollection
 				return;
 			}
 			string id = string.Empty;
-			int checkedIndex = -1;
-			checkedIndex = (sender as DentitionBaseControl).GetIndex();
+			int checkedIndex = (sender as DentitionBaseControl).GetIndex();
 			switch (cbePhotoMode.SelectedIndex)
 			{
 			case 0:
@@ -743,7 +742,7 @@ namespace QuanoVio.SmartvPro.DentalImageCollection
 
 		private void btnTurnLeft_Click(object sender, EventArgs e)
 		{
-			if (!(peImageEdit.Image == null))
+			if (peImageEdit.Image != null)
 			{
 				string path = currentImage.Path;
 				Bitmap bitmap = ImageHelper.ReadImageFile(path);
@@ -768,7 +767,7 @@ namespace QuanoVio.SmartvPro.DentalImageCollection
 
 		private void btnTurnRight_Click(object sender, EventArgs e)
 		{
-			if (!(peImageEdit.Image == null))
+			if (peImageEdit.Image != null)
 			{
 				string path = currentImage.Path;
 				Bitmap bitmap = ImageHelper.ReadImageFile(path);
@@ -793,7 +792,7 @@ namespace QuanoVio.SmartvPro.DentalImageCollection
 
 		private void btnHorizontalFlip_Click(object sender, EventArgs e)
 		{
-			if (!(peImageEdit.Image == null))
+			if (peImageEdit.Image != null)
 			{
 				string path = currentImage.Path;
 				Bitmap bitmap = ImageHelper.ReadImageFile(path);
@@ -817,7 +816,7 @@ namespace QuanoVio.SmartvPro.DentalImageCollection
 
 		private void btnVerticalFlip_Click(object sender, EventArgs e)
 		{
-			if (!(peImageEdit.Image == null))
+			if (peImageEdit.Image != null)
 			{
 				string path = currentImage.Path;
 				Bitmap bitmap = ImageHelper.ReadImageFile(path);
@@ -886,13 +885,13 @@ namespace QuanoVio.SmartvPro.DentalImageCollection
 		{
 			foreach (DentitionImage item in DentitionData.DentitionImages.Where((DentitionImage i) => !string.IsNullOrEmpty(i.Path)))
 			{
-				SaveItem sender2 = new SaveItem
+				SaveItem saveItem = new SaveItem
 				{
 					DataItemId = item.DataItemId,
 					Index = item.Index,
 					Poses = IntToStr(item.Pos)
 				};
-				SaveHandler?.Invoke(sender2, null);
+				SaveHandler?.Invoke(saveItem, null);
 			}
 			base.DialogResult = DialogResult.Yes;
 		}
@@ -911,7 +910,7 @@ namespace QuanoVio.SmartvPro.DentalImageCollection
 				{
 					sensorBasesDict[currentSensorName].AbortScan();
 				}
-				else if (currentSensorName == LvSensorType.LvIntraoralX.ToString() && USBDevicesHelper.IsSensorConnected("Intra-oral X-ray image sensor"))
+				else if (currentSensorName == LvSensorType.LvIntraoralX.ToString() && USBDevicesHelper.IsSensorConnected(USBDevicesHelper.HamamatsuSensorName))
 				{
 					sensorBasesDict[currentSensorName].AbortScan();
 				}
@@ -956,18 +955,18 @@ namespace QuanoVio.SmartvPro.DentalImageCollection
 				list.Add(wholeMouthApexSequence);
 				dentalFilmAdapterInstance.UpdateDentalSequence(wholeMouthApexSequence);
 			}
-			foreach (DentitionImage ii in DentitionData.DentitionImages)
+			foreach (DentitionImage image in DentitionData.DentitionImages)
 			{
-				if (ii.IsSwap)
+				if (image.IsSwap)
 				{
-					DataConvert.ReSaveDentalFilmDicomFile(ii.DcmPath, ii.SrcImage, IntToStr(ii.Pos), ii.SrcHeight, ii.SrcWidth);
+					DataConvert.ReSaveDentalFilmDicomFile(image.DcmPath, image.SrcImage, IntToStr(image.Pos), image.SrcHeight, image.SrcWidth);
 				}
 				else
 				{
-					DataConvert.ReSaveDentalFilmDicomFile(ii.DcmPath, ii.SrcImage, IntToStr(ii.Pos), ii.SrcWidth, ii.SrcHeight);
+					DataConvert.ReSaveDentalFilmDicomFile(image.DcmPath, image.SrcImage, IntToStr(image.Pos), image.SrcWidth, image.SrcHeight);
 				}
-				ThumbnailHelper.GenThumbnail(Interface.FilePath.ItemPath.DcmItemPath.GetImagePathFrom(Path.GetDirectoryName(ii.DcmPath)));
-				Marshal.FreeHGlobal(ii.SrcImage);
+				ThumbnailHelper.GenThumbnail(Interface.FilePath.ItemPath.DcmItemPath.GetImagePathFrom(Path.GetDirectoryName(image.DcmPath)));
+				Marshal.FreeHGlobal(image.SrcImage);
 			}
 			CancelLastScan();
 		}
