@@ -2,7 +2,6 @@
 
 using System.Drawing;
 using System.IO;
-using Bitmap = System.Drawing.Bitmap;
 
 #endregion
 

@@ -114,10 +114,10 @@ namespace QuanoVio.SmartvPro.DentalImageCollection.ImageCollectionControls
             }
             else
             {
-                var e = tileViewImage.GetSelectedRows()[0];
-                var selectedImage =  tileViewImage.GetRow(e) as DentitionImage;
+                var rowIndex = tileViewImage.GetSelectedRows()[0];
+                var selectedImage = tileViewImage.GetRow(rowIndex) as DentitionImage;
                 selectedImage.Thumbnail = ImageHelper.ReadImageFile(selectedImage.Path);
-                tileViewImage.RefreshRow(e);
+                tileViewImage.RefreshRow(rowIndex);
             }
         }
 
@@ -295,11 +295,9 @@ namespace QuanoVio.SmartvPro.DentalImageCollection.ImageCollectionControls
             if (mouseDown && currentEdit != null)
             {
                 var edit = sender as PictureEdit;
-                Point screenPoint = PointToScreen(edit.Location);
                 Size dragSize = SystemInformation.DragSize;
-                var p = new Rectangle(new Point(prevPosition.X - (dragSize.Width / 2), prevPosition.Y - (dragSize.Height / 2)), dragSize);
-                var point = new Point(screenPoint.X + e.X, screenPoint.Y + e.Y);
-                if (!p.Contains(new Point(e.X, e.Y)))
+                var dragRect = new Rectangle(new Point(prevPosition.X - (dragSize.Width / 2), prevPosition.Y - (dragSize.Height / 2)), dragSize);
+                if (!dragRect.Contains(new Point(e.X, e.Y)))
                 {
                     object dragData = currentEdit.Tag;
                     if (dragData == null)

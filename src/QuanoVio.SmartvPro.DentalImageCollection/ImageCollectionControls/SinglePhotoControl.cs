@@ -95,14 +95,14 @@ namespace QuanoVio.SmartvPro.DentalImageCollection.ImageCollectionControls
         private Bitmap ResizeImage(Bitmap bmp, int width, int height)
         {
             // 屏幕维度和图像维度
-            float widthDemension = (float)bmp.Width / (float)width;
-            float heightDemension = (float)bmp.Height / (float)height;
+            float widthDemension = (float)bmp.Width / width;
+            float heightDemension = (float)bmp.Height / height;
             float demension = widthDemension >= heightDemension ? widthDemension : heightDemension;
             Graphics graphics = null;
             try
             {
-                float widthNew = (float)((int)((float)bmp.Width / demension));
-                float heightNew = (float)((int)((float)bmp.Height / demension));
+                float widthNew = (int)(bmp.Width / demension);
+                float heightNew = (int)(bmp.Height / demension);
                 Bitmap newBmp = new Bitmap((int)widthNew, (int)heightNew);
                 graphics = Graphics.FromImage(newBmp);
                 graphics.InterpolationMode = InterpolationMode.HighQualityBicubic;

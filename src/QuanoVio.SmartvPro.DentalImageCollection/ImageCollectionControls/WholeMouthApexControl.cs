@@ -89,10 +89,10 @@ namespace QuanoVio.SmartvPro.DentalImageCollection.ImageCollectionControls
                     //当前图片放进右侧列表
                     this.gridImage.Visible = true;
                     var editIndex = (this.currentEdit.Tag as DentitionImage).Index;
-                    var editeditIndex = DentitionData.DentitionImages.FindIndex(i => i.Index == editIndex);
-                    DentitionData.DentitionImages[editeditIndex].IsInGrid = true;
-                    DentitionData.DentitionImages[editeditIndex].Index = 0;
-                    SetItemInfo(DentitionData.DentitionImages[editeditIndex].DataItemId, 0, 0);
+                    var editImageIndex = DentitionData.DentitionImages.FindIndex(i => i.Index == editIndex);
+                    DentitionData.DentitionImages[editImageIndex].IsInGrid = true;
+                    DentitionData.DentitionImages[editImageIndex].Index = 0;
+                    SetItemInfo(DentitionData.DentitionImages[editImageIndex].DataItemId, 0, 0);
                     this.gridImage.DataSource = null;
                     this.gridImage.DataSource = GetBindingList(true);
                 }
@@ -314,11 +314,9 @@ namespace QuanoVio.SmartvPro.DentalImageCollection.ImageCollectionControls
                     return;
                 }
                 PictureEdit edit = sender as PictureEdit;
-                Point globalLocationBeforeDrag = base.PointToScreen(edit.Location);
                 Size dragSize = SystemInformation.DragSize;
-                Rectangle rectangle = new Rectangle(new Point(prevPosition.X - dragSize.Width / 2, prevPosition.Y - dragSize.Height / 2), dragSize);
-                Point position = new Point(globalLocationBeforeDrag.X + e.X, globalLocationBeforeDrag.Y + e.Y);
-                if (!rectangle.Contains(new Point(e.X, e.Y)))
+                Rectangle dragRect = new Rectangle(new Point(prevPosition.X - dragSize.Width / 2, prevPosition.Y - dragSize.Height / 2), dragSize);
+                if (!dragRect.Contains(new Point(e.X, e.Y)))
                 {
                     var image = currentEdit.Tag;
                     if (image == null)
