@@ -99,8 +99,8 @@ namespace QuanoVio.SmartvPro.DentalImageCollection
 		{
 			currentPatient = patient;
 			labelPatientInfo.Text += patient.Name;
-			labelPatientInfo.Text = labelPatientInfo.Text + "（" + patient.GetGenderString() + "）";
-			labelPatientInfo.Text = labelPatientInfo.Text + "| " + patient.CalcAge() + I18N.I18N._("岁");
+			labelPatientInfo.Text += "（" + patient.GetGenderString() + "）";
+			labelPatientInfo.Text += "| " + patient.CalcAge() + I18N.I18N._("岁");
 			labelDoctor.Text = doctor;
 			labelTechnician.Text = technician;
 			labelCheckNum.Text = checkNum;
@@ -114,7 +114,7 @@ namespace QuanoVio.SmartvPro.DentalImageCollection
 			wholeMouthApexSequence.CreateTime = DateTime.Now;
 			wholeMouthApexSequence.PatientId = patient.Id;
 			List<ILvSensor> queryResult = dbSession.Sensors.Query().ToList();
-			sensorList = queryResult.Select((ILvSensor i) => i as LvDbSensor).ToList();
+			sensorList = queryResult.Select(i => i as LvDbSensor).ToList();
 			foreach (LvDbSensor item in sensorList)
 			{
 				SensorBase sensorBase = Assembly.Load(item.AssemblyString).CreateInstance(item.TypeName) as SensorBase;
@@ -209,7 +209,7 @@ namespace QuanoVio.SmartvPro.DentalImageCollection
 			{
 				return;
 			}
-			BeginInvoke(new Action(delegate
+			BeginInvoke(new Action(() =>
 			{
 				if (!currentControl.CanImport())
 				{
@@ -237,7 +237,7 @@ namespace QuanoVio.SmartvPro.DentalImageCollection
 						}
 					}
 					CLI.DentalFilmProcessor dentalFilmProcessor = new CLI.DentalFilmProcessor();
-					LvDbSensor lvDbSensor = sensorList.Find((LvDbSensor x) => x.SensorType.ToString() == currentSensorName);
+					LvDbSensor lvDbSensor = sensorList.Find(x => x.SensorType.ToString() == currentSensorName);
 					DentitionData.DentitionImages[0].SrcWidth = lvDbSensor.Width;
 					DentitionData.DentitionImages[0].SrcHeight = lvDbSensor.Height;
 					DentitionData.DentitionImages[0].SrcImage = Marshal.AllocHGlobal(DentitionData.DentitionImages[0].SrcWidth * DentitionData.DentitionImages[0].SrcHeight * 2);
@@ -259,9 +259,9 @@ namespace QuanoVio.SmartvPro.DentalImageCollection
 						else
 						{
 							string[] files = Directory.GetFiles(calibrationDir);
-							string offsetFile = files.FirstOrDefault((string x) => x.Contains("Offset"));
-							string gainFile = files.FirstOrDefault((string x) => x.Contains("Gain"));
-							string pixelMapFile = files.FirstOrDefault((string x) => x.Contains("Pixel"));
+							string offsetFile = files.FirstOrDefault(x => x.Contains("Offset"));
+							string gainFile = files.FirstOrDefault(x => x.Contains("Gain"));
+							string pixelMapFile = files.FirstOrDefault(x => x.Contains("Pixel"));
 							if (string.IsNullOrEmpty(offsetFile) || string.IsNullOrEmpty(gainFile) || string.IsNullOrEmpty(pixelMapFile))
 							{
 								XtraMessageBox.Show(I18N.I18N._("缺少校准文件！"));
@@ -372,7 +372,7 @@ namespace QuanoVio.SmartvPro.DentalImageCollection
 		{
 			LvImageHeader lvImageHeader = new LvImageHeader();
 			SmartVParameters smartVParameters = new SmartVParameters();
-			LvDbSensor lvDbSensor = sensorList.Find((LvDbSensor x) => x.SensorType.ToString() == currentSensorName);
+			LvDbSensor lvDbSensor = sensorList.Find(x => x.SensorType.ToString() == currentSensorName);
 			smartVParameters.PatientUID = currentPatient.Uid;
 			smartVParameters.PatientName = currentPatient.Name;
 			smartVParameters.PatientBirth = currentPatient.BirthDay;
@@ -413,8 +413,7 @@ namespace QuanoVio.SmartvPro.DentalImageCollection
 		private LvDbDataItem GetDataItem(LvImageHeader header, LvImageInfo imageInfo)
 		{
 			LvDbDataItem lvDbDataItem = new LvDbDataItem();
-			Guid guid = Guid.NewGuid();
-			lvDbDataItem.Uid = guid.ToString();
+			lvDbDataItem.Uid = Guid.NewGuid().ToString();
 			lvDbDataItem.RefPatient = currentPatient as LvDbPatient;
 			lvDbDataItem.Doctor = labelDoctor.Text.Replace(" ", "");
 			lvDbDataItem.Operator = labelTechnician.Text.Replace(" ", "");
@@ -447,10 +446,9 @@ namespace QuanoVio.SmartvPro.DentalImageCollection
 
 		protected override void WndProc(ref Message m)
 		{
-			if (m.WParam.ToInt64() == 7L)
+			if (m.WParam.ToInt64() == 7)
 			{
-				TimeSpan timeSpan = DateTime.Now - singleTriggerTime;
-				if (timeSpan.TotalMilliseconds > 500.0)
+				if ((DateTime.Now - singleTriggerTime).TotalMilliseconds > 500)
 				{
 					GetDrivers();
 					singleTriggerTime = DateTime.Now;
@@ -497,7 +495,7 @@ namespace QuanoVio.SmartvPro.DentalImageCollection
 
 		private void SelectImageChanged(object sender, EventArgs e)
 		{
-			List<int> list = new List<int>();
+			List<int> poses = new List<int>();
 			tpImageEdit.Rows[1].Height = 0f;
 			timerCircle.Enabled = false;
 			switch (cbePhotoMode.SelectedIndex)
@@ -505,8 +503,8 @@ namespace QuanoVio.SmartvPro.DentalImageCollection
 			case 0:
 			{
 				int imageIndex = (int)sender;
-				list = DentitionData.DentitionImages[imageIndex].Pos;
-				permanentDentitionControl1.SetCheckEdits(list);
+				poses = DentitionData.DentitionImages[imageIndex].Pos;
+				permanentDentitionControl1.SetCheckEdits(poses);
 				index = imageIndex;
 				currentImage = DentitionData.DentitionImages[index];
 				peImageEdit.Image = ImageHelper.ReadImageFile(currentImage.Path);
@@ -516,8 +514,8 @@ namespace QuanoVio.SmartvPro.DentalImageCollection
 			{
 				if (sender is DentitionImage occlusalImage)
 				{
-					list = DentitionData.DentitionImages.Find((DentitionImage i) => i.Id == occlusalImage.Id).Pos;
-					permanentDentitionControl1.SetCheckEdits(list);
+					poses = DentitionData.DentitionImages.Find(i => i.Id == occlusalImage.Id).Pos;
+					permanentDentitionControl1.SetCheckEdits(poses);
 					currentImage = occlusalImage;
 					peImageEdit.Image = ImageHelper.ReadImageFile(currentImage.Path);
 				}
@@ -533,8 +531,8 @@ namespace QuanoVio.SmartvPro.DentalImageCollection
 			{
 				if (sender is DentitionImage apexImage)
 				{
-					list = DentitionData.DentitionImages.Find((DentitionImage i) => i.Id == apexImage.Id).Pos;
-					permanentDentitionControl1.SetCheckEdits(list);
+					poses = DentitionData.DentitionImages.Find(i => i.Id == apexImage.Id).Pos;
+					permanentDentitionControl1.SetCheckEdits(poses);
 					currentImage = apexImage;
 					peImageEdit.Image = ImageHelper.ReadImageFile(currentImage.Path);
 				}
@@ -551,13 +549,13 @@ namespace QuanoVio.SmartvPro.DentalImageCollection
 
 		private void DragIndexChanged(object sender, EventArgs e)
 		{
-			int posOffset = (cbePhotoMode.SelectedIndex == 1) ? (-1) : 3;
+			int posOffset = (cbePhotoMode.SelectedIndex == 1) ? -1 : 3;
 			if (sender is List<string> ids)
 			{
-				int firstIndex = DentitionData.DentitionImages.FindIndex((DentitionImage i) => i.Id == ids[0]);
+				int firstIndex = DentitionData.DentitionImages.FindIndex(i => i.Id == ids[0]);
 				if (ids.Count() == 2)
 				{
-					int secondIndex = DentitionData.DentitionImages.FindIndex((DentitionImage i) => i.Id == ids[1]);
+					int secondIndex = DentitionData.DentitionImages.FindIndex(i => i.Id == ids[1]);
 					DentitionData.DentitionImages[firstIndex].Pos = TeethPosition.GetPosList(DentitionData.DentitionImages[firstIndex].Index + posOffset);
 					SetRefItemsIndex(DentitionData.DentitionImages[firstIndex].DataItemId, DentitionData.DentitionImages[firstIndex].Index);
 					DentitionData.DentitionImages[secondIndex].Pos = TeethPosition.GetPosList(DentitionData.DentitionImages[secondIndex].Index + posOffset);
@@ -574,7 +572,7 @@ namespace QuanoVio.SmartvPro.DentalImageCollection
 			else
 			{
 				DentitionImage image = sender as DentitionImage;
-				int imageIndex = DentitionData.DentitionImages.FindIndex((DentitionImage i) => i.Id == image.Id);
+				int imageIndex = DentitionData.DentitionImages.FindIndex(i => i.Id == image.Id);
 				DentitionData.DentitionImages[imageIndex].Pos = TeethPosition.GetPosList(image.Index + posOffset);
 				SetRefItemsIndex(DentitionData.DentitionImages[imageIndex].DataItemId, DentitionData.DentitionImages[imageIndex].Index);
 				permanentDentitionControl1.SetCheckEdits(DentitionData.DentitionImages[imageIndex].Pos);
@@ -601,12 +599,12 @@ namespace QuanoVio.SmartvPro.DentalImageCollection
 				id = wholeMouthApexControl.SelectedId;
 				break;
 			}
-			if (DentitionData.DentitionImages.Find((DentitionImage i) => i.Id == id) == null)
+			if (DentitionData.DentitionImages.Find(i => i.Id == id) == null)
 			{
 				return;
 			}
-			int index = DentitionData.DentitionImages.FindIndex((DentitionImage i) => i.Id == id);
-			if (DentitionData.DentitionImages[index].Pos.Exists((int i) => i == checkedIndex))
+			int index = DentitionData.DentitionImages.FindIndex(i => i.Id == id);
+			if (DentitionData.DentitionImages[index].Pos.Exists(i => i == checkedIndex))
 			{
 				DentitionData.DentitionImages[index].Pos.Remove(checkedIndex);
 			}
@@ -618,13 +616,13 @@ namespace QuanoVio.SmartvPro.DentalImageCollection
 
 		private void SetRefItemsIndex(long dataItemId, int sequenceIndex)
 		{
-			LvDbDataItem lvDbDataItem = occlusalFlapDataItems.Find((LvDbDataItem i) => i.Id == dataItemId);
+			LvDbDataItem lvDbDataItem = occlusalFlapDataItems.Find(i => i.Id == dataItemId);
 			if (lvDbDataItem != null)
 			{
 				lvDbDataItem.SequenceIndex = sequenceIndex;
 				return;
 			}
-			lvDbDataItem = wholeMouthApexDataItems.Find((LvDbDataItem i) => i.Id == dataItemId);
+			lvDbDataItem = wholeMouthApexDataItems.Find(i => i.Id == dataItemId);
 			if (lvDbDataItem != null)
 			{
 				lvDbDataItem.SequenceIndex = sequenceIndex;
@@ -695,7 +693,7 @@ namespace QuanoVio.SmartvPro.DentalImageCollection
 			}
 			if (!string.IsNullOrEmpty(tempId))
 			{
-				result = DentitionData.DentitionImages.FindIndex((DentitionImage i) => i.Id == tempId);
+				result = DentitionData.DentitionImages.FindIndex(i => i.Id == tempId);
 			}
 			return result;
 		}
@@ -726,7 +724,7 @@ namespace QuanoVio.SmartvPro.DentalImageCollection
 				List<string> poss = str.Split(',').ToList();
 				try
 				{
-					poss.ForEach(delegate(string i)
+					poss.ForEach(i =>
 					{
 						list.Add(int.Parse(i));
 					});
@@ -883,7 +881,7 @@ namespace QuanoVio.SmartvPro.DentalImageCollection
 
 		private void btnSave_Click(object sender, EventArgs e)
 		{
-			foreach (DentitionImage item in DentitionData.DentitionImages.Where((DentitionImage i) => !string.IsNullOrEmpty(i.Path)))
+			foreach (DentitionImage item in DentitionData.DentitionImages.Where(i => !string.IsNullOrEmpty(i.Path)))
 			{
 				SaveItem saveItem = new SaveItem
 				{
@@ -893,7 +891,7 @@ namespace QuanoVio.SmartvPro.DentalImageCollection
 				};
 				SaveHandler?.Invoke(saveItem, null);
 			}
-			base.DialogResult = DialogResult.Yes;
+			DialogResult = DialogResult.Yes;
 		}
 
 		private void cbeDriverList_SelectedIndexChanged(object sender, EventArgs e)
@@ -920,39 +918,39 @@ namespace QuanoVio.SmartvPro.DentalImageCollection
 
 		private void FrmDentalFilmColletion_FormClosing(object sender, FormClosingEventArgs e)
 		{
-			DentitionData.DentitionImages.ForEach(delegate(DentitionImage i)
+			DentitionData.DentitionImages.ForEach(i =>
 			{
 				if (i.IsInGrid)
 				{
 					if (i.TypeIndex == 1)
 					{
-						occlusalFlapDataItems.RemoveAll((LvDbDataItem d) => d.Id == i.DataItemId);
+						occlusalFlapDataItems.RemoveAll(d => d.Id == i.DataItemId);
 					}
 					else if (i.TypeIndex == 2)
 					{
-						wholeMouthApexDataItems.RemoveAll((LvDbDataItem d) => d.Id == i.DataItemId);
+						wholeMouthApexDataItems.RemoveAll(d => d.Id == i.DataItemId);
 					}
 				}
 			});
 			IDentalFilmAdapter dentalFilmAdapterInstance = DbAdapterFactory.GetDentalFilmAdapterInstance();
-			List<LvDentalSequence> list = new List<LvDentalSequence>();
-			if (DentitionData.DentitionImages.Find((DentitionImage i) => i.TypeIndex == 1 && i.Index > -1) != null)
+			List<LvDentalSequence> sequences = new List<LvDentalSequence>();
+			if (DentitionData.DentitionImages.Find(i => i.TypeIndex == 1 && i.Index > -1) != null)
 			{
-				occlusalFlapDataItems.ForEach(delegate(LvDbDataItem i)
+				occlusalFlapDataItems.ForEach(i =>
 				{
-					int index = DentitionData.DentitionImages.Find((DentitionImage p) => p.DataItemId == i.Id).Index;
+					int index = DentitionData.DentitionImages.Find(p => p.DataItemId == i.Id).Index;
 					i.SequenceIndex = index;
 				});
 				occlusalFlapSequence.RefDataItems = occlusalFlapDataItems;
 				CaptureSequenceThumbnail(occlusalFlapSequence);
-				list.Add(occlusalFlapSequence);
+				sequences.Add(occlusalFlapSequence);
 				dentalFilmAdapterInstance.UpdateDentalSequence(occlusalFlapSequence);
 			}
-			if (DentitionData.DentitionImages.Find((DentitionImage i) => i.TypeIndex == 2 && i.Index > -1) != null)
+			if (DentitionData.DentitionImages.Find(i => i.TypeIndex == 2 && i.Index > -1) != null)
 			{
 				wholeMouthApexSequence.RefDataItems = wholeMouthApexDataItems;
 				CaptureSequenceThumbnail(wholeMouthApexSequence);
-				list.Add(wholeMouthApexSequence);
+				sequences.Add(wholeMouthApexSequence);
 				dentalFilmAdapterInstance.UpdateDentalSequence(wholeMouthApexSequence);
 			}
 			foreach (DentitionImage image in DentitionData.DentitionImages)
@@ -974,9 +972,9 @@ namespace QuanoVio.SmartvPro.DentalImageCollection
 		private void CaptureSequenceThumbnail(ILvDentalSequence sequence)
 		{
 			Bitmap bitmap = ScreenShotUtility.CaptureSequenceImage(sequence);
-			string text = Path.Combine(Path.GetDirectoryName(directoryPath), DateTime.Now.ToString("yyMMddhhmmssfff") + ".jpg");
-			sequence.ThumbnailPath = text;
-			bitmap.Save(text);
+			string thumbnailPath = Path.Combine(Path.GetDirectoryName(directoryPath), DateTime.Now.ToString("yyMMddhhmmssfff") + ".jpg");
+			sequence.ThumbnailPath = thumbnailPath;
+			bitmap.Save(thumbnailPath);
 		}
 	}
 }
