@@ -17,7 +17,7 @@ using Xunit;
 
 namespace QuanoVio.SmartvPro.DentalImageCollection.Tests
 {
-    public class JobTests
+    public class FrmDentalFilmColletionTests
     {
         private static readonly int[] BitewingSlot1 = { 16, 17, 18, 46, 47, 48 };
         private static readonly int[] BitewingSlot2 = { 14, 15, 16, 44, 45, 46 };
