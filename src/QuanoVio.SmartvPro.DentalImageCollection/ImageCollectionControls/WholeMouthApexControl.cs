@@ -461,10 +461,10 @@ namespace QuanoVio.SmartvPro.DentalImageCollection.ImageCollectionControls
             if (e.Button == MouseButtons.Left && downHitInfo != null)
             {
                 Size dragSize = SystemInformation.DragSize;
-                Rectangle rectangle = new Rectangle(new Point(downHitInfo.HitPoint.X - dragSize.Width / 2,
+                Rectangle dragRect = new Rectangle(new Point(downHitInfo.HitPoint.X - dragSize.Width / 2,
                         downHitInfo.HitPoint.Y - dragSize.Height / 2), dragSize);
 
-                if (!rectangle.Contains(new Point(e.X, e.Y)))
+                if (!dragRect.Contains(new Point(e.X, e.Y)))
                 {
                     var image = view.GetRow(downHitInfo.RowHandle);
                     if (image == null)
