@@ -678,22 +678,22 @@ namespace QuanoVio.SmartvPro.DentalImageCollection
 		private int GetIndex()
 		{
 			int result = 0;
-			string tempId = string.Empty;
+			string selectedId = string.Empty;
 			switch (cbePhotoMode.SelectedIndex)
 			{
 			case 0:
-				tempId = singlePhotoControl.SelectedId;
+				selectedId = singlePhotoControl.SelectedId;
 				break;
 			case 1:
-				tempId = occlusalFlapControl.SelectedId;
+				selectedId = occlusalFlapControl.SelectedId;
 				break;
 			case 2:
-				tempId = wholeMouthApexControl.SelectedId;
+				selectedId = wholeMouthApexControl.SelectedId;
 				break;
 			}
-			if (!string.IsNullOrEmpty(tempId))
+			if (!string.IsNullOrEmpty(selectedId))
 			{
-				result = DentitionData.DentitionImages.FindIndex(i => i.Id == tempId);
+				result = DentitionData.DentitionImages.FindIndex(i => i.Id == selectedId);
 			}
 			return result;
 		}
